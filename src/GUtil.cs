@@ -161,9 +161,9 @@ namespace PocketUno
             this.tableBitmap = new Bitmap(tableBitmapStream);
             this.tableSBitmapStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(imagesPath + "carddeck_s.png");
             this.tableSBitmap = new Bitmap(tableSBitmapStream);
-            // Activating the image engine:
-            this.iFactory = (IImagingFactory)Activator.CreateInstance(
-                System.Type.GetTypeFromCLSID(new Guid("327ABDA8-072B-11D3-9D7B-0000F81EF32E")));
+            // Activating the image engine: the device's COM factory does not exist on the desktop,
+            // so the stand-in that decodes with System.Drawing takes its place.
+            this.iFactory = new ImagingFactory();
 
             this.loadIImage("cardshadow.png", out cfImageStream, out cfImage);
             this.loadIImage("cardselected.png", out csImageStream, out csImage);
@@ -188,15 +188,17 @@ namespace PocketUno
         }
 
         /// <summary>
-        /// The imaging factory reads the image from the stream's raw buffer. This assumes the
-        /// manifest resource stream is a MemoryStream; the cast throws for any other stream type.
-        /// Only the first Length bytes of the buffer are passed, because GetBuffer can return a
-        /// larger array than the data.
+        /// The imaging factory reads the image from the stream's raw buffer, so the manifest
+        /// resource, an UnmanagedMemoryStream, is copied into a MemoryStream first. Only the first
+        /// Length bytes of the buffer are passed, because GetBuffer can return a larger array than
+        /// the data.
         /// </summary>
         private void loadIImage(string name, out MemoryStream stream, out IImage image)
         {
-            stream = (MemoryStream)Assembly.GetExecutingAssembly().GetManifestResourceStream(
-                imagesPath + name);
+            stream = new MemoryStream();
+            using (Stream resource = Assembly.GetExecutingAssembly().GetManifestResourceStream(
+                imagesPath + name))
+                resource.CopyTo(stream);
             byte[] buff = stream.GetBuffer();
             uint ll = (uint)stream.Length;
             this.iFactory.CreateImageFromBuffer(buff, ll,

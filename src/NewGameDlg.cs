@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using PocketUno.Engine;
-using PocketLib2.Collections;
 using PocketLib2.Localization;
 using PocketLib2.User;
 
@@ -312,7 +311,7 @@ namespace PocketUno
 
             // The first seat is always the human at normal difficulty. Its name is empty when left
             // at the localized default.
-            Player human = new Player(PlayerColor.WHITE, Diffuculty.NORMAL);
+            Player human = new Player(PlayerColor.WHITE, Diffuculty.NORMAL, true);
             human.Name = this.profile.Locale["PLAYER"].Equals(tbHumanPlayer.Text) ? "" : tbHumanPlayer.Text;
             players.Add(human);
 

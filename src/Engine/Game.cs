@@ -1,13 +1,5 @@
 using System;
 
-#if BT40
-using PocketLib20.Interop;
-using PocketLib20.GUI;
-#else
-using PocketLib2.Interop;
-using PocketLib2.GUI;
-#endif
-
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Threading;
