@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using PocketUno.Engine;
 using PocketLib2.Localization;
 
@@ -41,7 +43,50 @@ namespace PocketUno
                 this.gutil = new GUtil(g.DpiX >= 192);
             this.profile = new Profile();
             FormLocalizator.LocalizeForm(this, profile.Locale);
+            this.loadGame();
         }
+        //---------------------------------------------------------------------------
+        #region saved game
+
+        /// <summary>
+        /// A game left running at the last exit comes back as it was.
+        /// </summary>
+        private void loadGame()
+        {
+            using (RegistryKey key = profile.Root.OpenSubKey(profile.SaveKeyName))
+            {
+                byte[] saved = key == null ? null : key.GetValue(Profile.GAME_SAVE_KEY) as byte[];
+                if (saved == null)
+                    return;
+                game = Game.Load(new MemoryStream(saved));
+            }
+            hookGame();
+            miContinue.Enabled = game.IsTurnEnd;
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (game != null && game.ShouldClickToOpenCard)
+                openCards();
+        }
+
+        /// <summary>
+        /// A running game is kept for the next start; an ended one leaves nothing to resume.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            using (RegistryKey key = profile.Root.CreateSubKey(profile.SaveKeyName))
+            {
+                if (game != null && !game.IsGameEnd)
+                    key.SetValue(Profile.GAME_SAVE_KEY, game.Save(), RegistryValueKind.Binary);
+                else
+                    key.DeleteValue(Profile.GAME_SAVE_KEY, false);
+            }
+        }
+
+        #endregion
         //---------------------------------------------------------------------------
         #region layout
 
@@ -311,6 +356,19 @@ namespace PocketUno
                 p.MarkPlayable(game.PlayTopCard, game.Options);
             }
             miContinue.Enabled = false;
+            Refresh();
+            if (game.ShouldClickToOpenCard)
+                openCards();
+        }
+
+        /// <summary>
+        /// Hot seat: the hand stays closed until the player whose turn it is has the device.
+        /// </summary>
+        private void openCards()
+        {
+            using (OpenCardsDlg dlg = new OpenCardsDlg(profile.Locale, playerName(game.ViewpointPlayer)))
+                dlg.ShowDialog();
+            game.ShouldClickToOpenCard = false;
             Refresh();
         }
 
