@@ -472,6 +472,24 @@ namespace PocketUno
             Refresh();
         }
 
+        private void miOptions_Click(object sender, EventArgs e)
+        {
+            using (OptionsDlg dlg = new OptionsDlg(profile))
+                dlg.ShowDialog();
+            Refresh();
+        }
+
+        /// <summary>
+        /// The language is kept in the profile; the table reads in it at once, and every dialog
+        /// opened afterwards.
+        /// </summary>
+        private void miLanguage_Click(object sender, EventArgs e)
+        {
+            profile.Options.Language = sender == miSpanish ? "es" : sender == miPortuguese ? "pt-br" : "en";
+            profile.Save();
+            FormLocalizator.LocalizeForm(this, profile.Locale);
+        }
+
         private void miExit_Click(object sender, EventArgs e)
         {
             Close();

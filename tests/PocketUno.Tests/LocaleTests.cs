@@ -14,7 +14,8 @@ namespace PocketUno.Tests
         private static readonly string[] KEYS = {
             "NewGameDlg", "miStart", "miMenu", "miClassic", "mi2PlayerGame", "miCancel", "miOK", "miNewGame",
             "miContinue", "miExit", "PLAYERS_LIST", "FIRST_TO_MAX_WINS", "PLAY_PLUS4_ANYTIME", "SAY_UNO", "PLAYER",
-            "SHOULD_CLICK_TO_OPEN", "WIN", "YOUWIN", "LOSE", "TIE", "YELLOW", "ORANGE", "GREEN"
+            "SHOULD_CLICK_TO_OPEN", "WIN", "YOUWIN", "LOSE", "TIE", "YELLOW", "ORANGE", "GREEN", "OptionsDlg",
+            "miOptions", "miLanguage", "SHOW_BACKGROUND", "SORT_HAND", "ANIMATION_SPEED", "WAIT_FOR_UNO", "MARK_PLAYABLE"
         };
 
         [Fact]
