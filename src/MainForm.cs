@@ -184,9 +184,12 @@ namespace PocketUno
             e.Graphics.DrawImage(buffer, 0, 0);
         }
 
-        private bool humanToPlay
+        /// <summary>
+        /// A human is to play, or to choose the colour of a black card.
+        /// </summary>
+        private bool tableTakesTaps
         {
-            get { return game != null && !game.IsTurnEnd && game.TurnPlayer.IsHuman && movingCard == null; }
+            get { return game != null && !game.IsTurnEnd && movingCard == null && (game.IsSelectColor || game.TurnPlayer.IsHuman); }
         }
 
         private void drawTable(Graphics g)
@@ -219,7 +222,7 @@ namespace PocketUno
                     t.Right - gutil.COUNT_D / 2, t.Bottom - gutil.COUNT_D / 2, -1);
 
             gutil.DrawRotateIndicator(g, (ClientSize.Width - gutil.ROTATE_IND_W) / 2,
-                pileY + (gutil.CARD_H - gutil.ROTATE_IND_H) / 2, game.RotateCw, !humanToPlay);
+                pileY + (gutil.CARD_H - gutil.ROTATE_IND_H) / 2, game.RotateCw, !tableTakesTaps);
 
             Player viewpoint = game.ViewpointPlayer;
             if (viewpoint != null)
@@ -233,10 +236,11 @@ namespace PocketUno
 
             Rectangle m = messageRect;
             int cardX = m.X + (gutil.MESSAGE_IMAGE_W - gutil.CARD_W) / 2;
-            if (game.IsSelectColor)
-                gutil.drawSelectColor(g, cardX, m.Y);
+            // A black card played as the last but one asks for the colour first, then for UNO.
             if (game.IsWaitForUno)
                 gutil.drawUnoPlayer(g, cardX, m.Y);
+            if (game.IsSelectColor)
+                gutil.drawSelectColor(g, cardX, m.Y);
         }
 
         /// <summary>
@@ -267,23 +271,25 @@ namespace PocketUno
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            if (!humanToPlay)
+            if (!tableTakesTaps)
                 return;
             Player p = game.TurnPlayer;
-            if (game.IsWaitForUno)
+            Rectangle m = messageRect;
+            // The colour is chosen by the human who played the black card, also when the game has
+            // turned a wild up for them at the start of a round and passed the turn on.
+            if (game.IsSelectColor)
             {
-                if (messageRect.Contains(e.Location))
-                    game.PlayerSaysUno();
-            }
-            else if (game.IsSelectColor)
-            {
-                Rectangle m = messageRect;
                 if (m.Contains(e.Location))
                 {
                     // Quarters in reading order: blue, red, green, yellow.
                     int quarter = (e.Y < m.Y + m.Height / 2 ? 0 : 2) + (e.X < m.X + m.Width / 2 ? 0 : 1);
                     game.SelectColor((CardColor)quarter);
                 }
+            }
+            else if (game.IsWaitForUno)
+            {
+                if (m.Contains(e.Location))
+                    game.PlayerSaysUno();
             }
             else if (drawPileRect.Contains(e.Location))
                 tapDrawPile(p);
