@@ -234,13 +234,13 @@ namespace PocketUno
             else if (movingCard != null)
                 gutil.DrawClosedCard(g, movingCardAt.X, movingCardAt.Y);
 
-            Rectangle m = messageRect;
-            int cardX = m.X + (gutil.MESSAGE_IMAGE_W - gutil.CARD_W) / 2;
-            // A black card played as the last but one asks for the colour first, then for UNO.
+            // Both images centre themselves over a card in the middle of the table. A black card
+            // played as the last but one asks for the colour first, then for UNO.
+            int cardX = (ClientSize.Width - gutil.CARD_W) / 2;
             if (game.IsWaitForUno)
-                gutil.drawUnoPlayer(g, cardX, m.Y);
+                gutil.drawUnoPlayer(g, cardX, pileY);
             if (game.IsSelectColor)
-                gutil.drawSelectColor(g, cardX, m.Y);
+                gutil.drawSelectColor(g, cardX, pileY);
         }
 
         /// <summary>
