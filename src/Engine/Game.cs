@@ -537,6 +537,7 @@ namespace PocketUno.Engine {
 				if (player != p) {
 					int score = player.CountLastTurnScore();
 					if (options.IsFirstToScoreWins) {
+						player.LastTurnScore = 0;
 						p.Score += score;
 						p.LastTurnScore += score;
 						gameEnd = p.Score >= options.MaxScore;

@@ -26,17 +26,23 @@ namespace PocketUno.Tests
         {
             for (int round = 0; round < 20; round++)
             {
-                Game game = newGame(false, new GameOptions { IsProgressive = round % 2 == 1 });
+                bool firstToScore = round % 4 >= 2;
+                Game game = newGame(false, new GameOptions {
+                    IsProgressive = round % 2 == 1, IsFirstToScoreWins = firstToScore, MaxScore = 10000 });
+                foreach (Player p in game.Players)
+                    p.LastTurnScore = 7;
                 Player winner = null;
                 game.OnEndTurn += delegate (Player p) { winner = p; };
                 game.StartGame();
 
                 Assert.True(game.IsTurnEnd);
                 Assert.Equal(0, winner.HandCount);
-                Assert.Equal(0, winner.Score);
+                int points = game.Players.Where(p => p != winner).Sum(p => p.CountLastTurnScore());
+                Assert.Equal(firstToScore ? points : 0, winner.Score);
+                Assert.Equal(winner.Score, winner.LastTurnScore);
                 foreach (Player p in game.Players.Where(p => p != winner))
                 {
-                    Assert.Equal(p.CountLastTurnScore(), p.Score);
+                    Assert.Equal(firstToScore ? 0 : p.CountLastTurnScore(), p.Score);
                     Assert.Equal(p.Score, p.LastTurnScore);
                 }
                 Assert.Equal(108, game.Players.Sum(p => p.HandCount) + game.PileCount + countPlayed(game));
