@@ -86,7 +86,6 @@ namespace PocketUno.Tests
             Game loaded = Game.Load(new MemoryStream(game.Save()));
 
             Assert.Equal(game.TurnPlayerIndex, loaded.TurnPlayerIndex);
-            Assert.True(loaded.TurnPlayer.IsHuman);
             Assert.Equal(300, loaded.MaxPoints);
             Assert.Equal(game.RotateCw, loaded.RotateCw);
             Assert.Equal(game.IsSelectColor, loaded.IsSelectColor);
@@ -96,6 +95,7 @@ namespace PocketUno.Tests
             for (int i = 0; i < 4; i++)
             {
                 Assert.Equal(game.Players[i].Color, loaded.Players[i].Color);
+                Assert.Equal(game.Players[i].IsHuman, loaded.Players[i].IsHuman);
                 Assert.Equal(game.Players[i].Score, loaded.Players[i].Score);
                 Assert.Equal(game.Players[i].Hand.Select(describe), loaded.Players[i].Hand.Select(describe));
             }
