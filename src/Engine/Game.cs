@@ -440,7 +440,7 @@ namespace PocketUno.Engine {
 
 			c.IsProgressed = isProgressiveUnoInPlay(players[NextTurnPlayerIndex], c);
 
-			applyCard(players[0], PlayTopCard, c.IsProgressed);
+			applyCard(players[NextTurnPlayerIndex], PlayTopCard, c.IsProgressed);
 
 			if (c.Value == CardValue.SKIP || c.Value == CardValue.DRAW_TWO
 				|| c.Value == CardValue.WILD_DRAW_FOUR

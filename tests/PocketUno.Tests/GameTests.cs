@@ -63,6 +63,22 @@ namespace PocketUno.Tests
         }
 
         [Fact]
+        public void TheNextRoundStopsAtTheHumanWhateverCardOpensIt()
+        {
+            for (int round = 0; round < 500; round++)
+            {
+                Game game = newGame(false, new GameOptions { MaxScore = 10000 });
+                game.StartGame();
+                game.Players[0].IsHuman = true;
+                // Yellow opens the round; a black card turned up is not the white seat's to colour.
+                game.Continue();
+
+                Assert.True(game.TurnPlayer.IsHuman);
+                Assert.False(game.IsSelectColor);
+            }
+        }
+
+        [Fact]
         public void PlayersAreRankedByScore()
         {
             GameOptions options = new GameOptions();
