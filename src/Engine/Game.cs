@@ -699,7 +699,7 @@ namespace PocketUno.Engine {
 		public void TestMakeAllPlayersComputers() {
 			players = new Player[4];
 			for (int c = 0; c < 4; c++)
-				players[c] = new Player(PlayerColor.GREEN, Diffuculty.NORMAL, false);
+				players[c] = new Player((PlayerColor) c, Diffuculty.NORMAL, false);
 		}
 	}
 
