@@ -14,9 +14,8 @@ namespace PocketUno.Engine
         #region common utitlies
 
         /// <summary>
-        /// Returns the index of the first card in hand with the given value, or -1. Only the first
-        /// such card is checked: if ShouldPlay rejects it, the search stops and returns -1 without
-        /// looking at later cards of that value.
+        /// Returns the index of the first card in hand with the given value that ShouldPlay
+        /// accepts, or -1.
         /// </summary>
         public static int getCard(Player turnPlayer, Card playTopCard, CardValue cardValue, GameOptions options)
         {
@@ -29,7 +28,7 @@ namespace PocketUno.Engine
                 if (card.Value == cardValue)
                 {
                     if (!turnPlayer.ShouldPlay(playTopCard, card, options))
-                        break;
+                        continue;
 
                     return i;
                 }
