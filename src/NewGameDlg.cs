@@ -218,6 +218,8 @@ namespace PocketUno
             options.FirstTo500Wins = cbFirstToWin.Checked;
             options.PlayPlus4atAnyTime = cbPlayPlus4AtAnyTime.Checked;
             options.ProgressiveUno = cbProgressive.Checked;
+            options.SevenOUno = cbSeven0.Checked;
+            options.JumpInUno = cbJumpIn.Checked;
 
             // CreateSubKey opens the key, or creates it on the first save.
             Microsoft.Win32.RegistryKey saveOptionsKey = profile.Root.CreateSubKey(profile.SaveKeyName + NEW_GAME_KEY);
@@ -245,6 +247,8 @@ namespace PocketUno
             cbFirstToWin.Checked = options.FirstTo500Wins;
             cbPlayPlus4AtAnyTime.Checked = options.PlayPlus4atAnyTime;
             cbProgressive.Checked = options.ProgressiveUno;
+            cbSeven0.Checked = options.SevenOUno;
+            cbJumpIn.Checked = options.JumpInUno;
         }
         //---------------------------------------------------------------------------
         private void selectPlayer(ListControl cb, int index, string name)

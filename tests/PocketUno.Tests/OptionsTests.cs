@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using PocketUno.Engine;
 using Xunit;
 
 namespace PocketUno.Tests
@@ -36,6 +37,27 @@ namespace PocketUno.Tests
                 Assert.Equal(17, options.AnimationSpeed);
                 Assert.Equal(4, options.WaitForUno);
             }
+        }
+
+        [Fact]
+        public void TheNewGameDialogKeepsItsRulesForTheNextGame()
+        {
+            using (new ProfileKeySnapshot(NewGameDlg.NEW_GAME_KEY))
+                foreach (bool on in new[] { true, false })
+                {
+                    using (NewGameDlg dlg = new NewGameDlg(new Profile()))
+                    {
+                        foreach (CheckBox rule in dlg.Controls.OfType<CheckBox>())
+                            rule.Checked = on;
+                        dlg.Menu.MenuItems[0].PerformClick();
+                    }
+                    using (NewGameDlg dlg = new NewGameDlg(new Profile()))
+                    {
+                        Assert.All(dlg.Controls.OfType<CheckBox>(), rule => Assert.Equal(on, rule.Checked));
+                        GameOptions options = dlg.CreateGame().Options;
+                        Assert.Equal(new[] { on, on }, new[] { options.IsSevenO, options.IsJumpIn });
+                    }
+                }
         }
 
         [Fact]

@@ -5,16 +5,19 @@ using Microsoft.Win32;
 namespace PocketUno.Tests
 {
     /// <summary>
-    /// The tests run on the user's own profile key: this puts back the values that it held.
+    /// The tests run on the user's own profile key: this puts back the values that it, or one of
+    /// its subkeys, held.
     /// </summary>
     public sealed class ProfileKeySnapshot : IDisposable
     {
+        private readonly string subKey;
         private readonly Dictionary<string, object> values = new Dictionary<string, object>();
         private readonly Dictionary<string, RegistryValueKind> kinds = new Dictionary<string, RegistryValueKind>();
 
-        public ProfileKeySnapshot()
+        public ProfileKeySnapshot(string subKey = "")
         {
-            using (RegistryKey key = open())
+            this.subKey = subKey;
+            using (RegistryKey key = open(subKey))
                 foreach (string name in key.GetValueNames())
                 {
                     values[name] = key.GetValue(name);
@@ -22,15 +25,15 @@ namespace PocketUno.Tests
                 }
         }
 
-        public static RegistryKey open()
+        public static RegistryKey open(string subKey = "")
         {
             Profile profile = new Profile();
-            return profile.Root.CreateSubKey(profile.SaveKeyName);
+            return profile.Root.CreateSubKey(profile.SaveKeyName + subKey);
         }
 
         public void Dispose()
         {
-            using (RegistryKey key = open())
+            using (RegistryKey key = open(subKey))
             {
                 foreach (string name in key.GetValueNames())
                     if (!values.ContainsKey(name))
