@@ -164,10 +164,12 @@ namespace PocketUno
             options = new NewGameOptions();
             // The key does not exist before the first save, and the defaults from NewGameOptions
             // stay in force then.
-            Microsoft.Win32.RegistryKey key = this.profile.Root.OpenSubKey(this.profile.SaveKeyName + NEW_GAME_KEY);
-            if (key != null)
+            using (Microsoft.Win32.RegistryKey key = this.profile.Root.OpenSubKey(this.profile.SaveKeyName + NEW_GAME_KEY))
             {
-                Profile<Options>.LoadABeanFromRegistry(key, options);
+                if (key != null)
+                {
+                    Profile<Options>.LoadABeanFromRegistry(key, options);
+                }
             }
 
             // An empty saved name is shown as the localized default, so the default text follows
@@ -222,8 +224,8 @@ namespace PocketUno
             options.JumpInUno = cbJumpIn.Checked;
 
             // CreateSubKey opens the key, or creates it on the first save.
-            Microsoft.Win32.RegistryKey saveOptionsKey = profile.Root.CreateSubKey(profile.SaveKeyName + NEW_GAME_KEY);
-            Profile<Options>.SaveABeanToRegistry(saveOptionsKey, options);
+            using (Microsoft.Win32.RegistryKey saveOptionsKey = profile.Root.CreateSubKey(profile.SaveKeyName + NEW_GAME_KEY))
+                Profile<Options>.SaveABeanToRegistry(saveOptionsKey, options);
         }
         //---------------------------------------------------------------------------
         string getHumanPlayerName(string p)
