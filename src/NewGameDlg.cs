@@ -347,8 +347,8 @@ namespace PocketUno
             {
                 Diffuculty diffuculty = Diffuculty.NORMAL;
                 // Indexes 0 to 2 map directly onto Diffuculty, so index 1 gives (Diffuculty)1.
-                // Index 3 keeps NORMAL.
-                if (cbPlayer.SelectedIndex < 3)
+                // Index 3 and -1, a typed name, keep NORMAL.
+                if (cbPlayer.SelectedIndex >= 0 && cbPlayer.SelectedIndex < 3)
                     diffuculty = (Diffuculty)cbPlayer.SelectedIndex;
                 Player player = new Player(playerColor, diffuculty);
                 // Human status comes from the drop-down style, not from the index.
