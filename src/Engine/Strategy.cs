@@ -72,12 +72,12 @@ namespace PocketUno.Engine
         }
 
         /// <summary>
-        /// Despite its local names, this keeps the highest value seen. Ties keep the earliest
-        /// index. Black cards are excluded, and -1 means nothing plays.
+        /// Keeps the highest value seen. Ties keep the earliest index. Black cards are excluded,
+        /// and -1 means nothing plays.
         /// </summary>
         public static int getPlayableCard(Player turnPlayer, Card playTopCard, GameOptions options)
         {
-            int lowestValue = -1;
+            int highestValue = -1;
             int cardIndex = -1;
 
             for (int i = 0; i < turnPlayer.HandCount; i++)
@@ -88,12 +88,12 @@ namespace PocketUno.Engine
 
                 if (card.Color != CardColor.BLACK && playTopCard.CanPlay(turnPlayer, card, options))
                 {
-                    // lowestValue starts at -1, so the first playable card is always taken,
+                    // highestValue starts at -1, so the first playable card is always taken,
                     // provided CardValue values are not negative.
-                    if ((int)card.Value > lowestValue)
+                    if ((int)card.Value > highestValue)
                     {
                         cardIndex = i; 
-                        lowestValue = (int)card.Value;
+                        highestValue = (int)card.Value;
                     }
                 }
             }
