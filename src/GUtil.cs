@@ -18,7 +18,7 @@ namespace PocketUno
 		public static readonly Card ClosedCardTurnEnd = new Card(CardColor.BLACK, CardValue.BLACK2);
 		public static readonly Card EmptyCard = new Card(CardColor.BLACK, CardValue.EMPTY);
 
-		private static readonly ImageAttributes margentaTransparent = new ImageAttributes();
+		private static readonly ImageAttributes magentaTransparent = new ImageAttributes();
 		private static readonly Font countFont = new Font("Tahoma", 7, FontStyle.Regular);
 		private static readonly StringFormat countFormat = new StringFormat(StringFormatFlags.NoWrap);
 		public readonly int HUMAN_HAND_SX;
@@ -176,7 +176,7 @@ namespace PocketUno
 
             // The shared static ImageAttributes and StringFormat are set up again by every GUtil
             // instance; each time they get the same values.
-            margentaTransparent.SetColorKey(Color.Magenta, Color.Magenta);
+            magentaTransparent.SetColorKey(Color.Magenta, Color.Magenta);
 
             countFormat.Alignment = StringAlignment.Center;
             countFormat.LineAlignment = StringAlignment.Center;
@@ -227,7 +227,7 @@ namespace PocketUno
             // The deck image is a grid of CARD_W by CARD_H cells addressed by the card's Col and
             // Row. Magenta pixels are keyed out as transparent.
             g.DrawImage(tableBitmap, new Rectangle(x0, y0, CARD_W, CARD_H),
-                CARD_W * card.Col, CARD_H * card.Row, CARD_W, CARD_H, GraphicsUnit.Pixel, margentaTransparent);
+                CARD_W * card.Col, CARD_H * card.Row, CARD_W, CARD_H, GraphicsUnit.Pixel, magentaTransparent);
         }
 
         public void DrawFadedCard(Graphics g, Card card, int x0, int y0)
@@ -236,7 +236,7 @@ namespace PocketUno
             // Same grid lookup as DrawCard, but taken from the faded deck image, which must use
             // the same cell layout.
             g.DrawImage(tableSBitmap, new Rectangle(x0, y0, CARD_W, CARD_H),
-                CARD_W * card.Col, CARD_H * card.Row, CARD_W, CARD_H, GraphicsUnit.Pixel, margentaTransparent);
+                CARD_W * card.Col, CARD_H * card.Row, CARD_W, CARD_H, GraphicsUnit.Pixel, magentaTransparent);
         }
 
         /// <summary>
@@ -317,13 +317,13 @@ namespace PocketUno
 			Rectangle rNum = new Rectangle(x0 - 1, y0 - 1, COUNT_D, COUNT_D);
 			if (backColor != Color.Empty)
 			{
-				using (Brush bRed = new SolidBrush(backColor))
-					g.FillEllipse(bRed, rNum);
+				using (Brush backBrush = new SolidBrush(backColor))
+					g.FillEllipse(backBrush, rNum);
 			}
 			if (count >= 0)
 			{
-				using (Brush bWhite = new SolidBrush(foreColor))
-					g.DrawString(count.ToString(), countFont, bWhite, new Rectangle(x0, y0, COUNT_D, COUNT_D), countFormat);
+				using (Brush foreBrush = new SolidBrush(foreColor))
+					g.DrawString(count.ToString(), countFont, foreBrush, new Rectangle(x0, y0, COUNT_D, COUNT_D), countFormat);
 			}
 		}
 
