@@ -378,13 +378,13 @@ namespace PocketUno
 		}
 
 		/// <summary>
-		/// Draws a COM imaging image into the Graphics' device context. Despite their names, w and
-		/// h are used as the right and bottom edges of the rectangle handed to IImage.Draw, which
-		/// is why every caller passes x0 + width and y0 + height. On failure the image is reloaded
-		/// from its resource and the draw is tried again, at most three times in all. If all three
-		/// tries fail, nothing is drawn and no exception reaches the caller.
+		/// Draws a COM imaging image into the Graphics' device context. IImage.Draw takes the
+		/// rectangle as a RECT, so it holds the right and bottom edges, and every caller passes
+		/// x0 + width and y0 + height. On failure the image is reloaded from its resource and the
+		/// draw is tried again, at most three times in all. If all three tries fail, nothing is
+		/// drawn and no exception reaches the caller.
 		/// </summary>
-		public void drawIImage(Graphics g, string imageName, ref MemoryStream stream, ref IImage iimage, int x0, int y0, int w, int h)
+		public void drawIImage(Graphics g, string imageName, ref MemoryStream stream, ref IImage iimage, int x0, int y0, int right, int bottom)
 		{
 			for (int i = 0; i < 3; i++)
 				try
@@ -392,7 +392,7 @@ namespace PocketUno
 					IntPtr hdc = g.GetHdc();
 					try
 					{
-						Rectangle posRect = new Rectangle(x0, y0, w, h);
+						Rectangle posRect = new Rectangle(x0, y0, right, bottom);
 						iimage.Draw(hdc, ref posRect, IntPtr.Zero);
 					}
 					finally
