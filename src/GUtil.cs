@@ -56,12 +56,12 @@ namespace PocketUno
 
 		// icons
 		private readonly IImagingFactory iFactory;
-		private IImage cfImage;
-		private MemoryStream cfImageStream;
-		private IImage csImage;
-		private MemoryStream csImageStream;
-		private IImage ceImage;
-		private MemoryStream ceImageStream;
+		private IImage cardShadowImage;
+		private MemoryStream cardShadowImageStream;
+		private IImage cardSelectedImage;
+		private MemoryStream cardSelectedImageStream;
+		private IImage cardEmptyImage;
+		private MemoryStream cardEmptyImageStream;
 		private IImage unoImage;
 		private MemoryStream unoImageStream;
 		private IImage selectColorImage;
@@ -165,9 +165,9 @@ namespace PocketUno
             // so the stand-in that decodes with System.Drawing takes its place.
             this.iFactory = new ImagingFactory();
 
-            this.loadIImage("cardshadow.png", out cfImageStream, out cfImage);
-            this.loadIImage("cardselected.png", out csImageStream, out csImage);
-            this.loadIImage("cardempty.png", out ceImageStream, out ceImage);
+            this.loadIImage("cardshadow.png", out cardShadowImageStream, out cardShadowImage);
+            this.loadIImage("cardselected.png", out cardSelectedImageStream, out cardSelectedImage);
+            this.loadIImage("cardempty.png", out cardEmptyImageStream, out cardEmptyImage);
             this.loadIImage("selectcolor.png", out selectColorImageStream, out selectColorImage);
             this.loadIImage("calluno.png", out unoImageStream, out unoImage);
             this.loadIImage("cw.png", out cwImageStream, out cwImage);
@@ -345,19 +345,19 @@ namespace PocketUno
 		public void DrawCardEmpty(Graphics g, int x0, int y0)
 		{
 			// The frame extends 3 px beyond the card on every side.
-			this.drawIImage(g, "cardempty.png", ref ceImageStream, ref ceImage,
+			this.drawIImage(g, "cardempty.png", ref cardEmptyImageStream, ref cardEmptyImage,
 				x0 - 3, y0 - 3, x0 + CARD_W + 3, y0 + CARD_H + 3);
 		}
 
 		public void DrawHumanCardShadow(Graphics g, int x0, int y0)
 		{
-			this.drawIImage(g, "cardshadow.png", ref cfImageStream, ref cfImage,
+			this.drawIImage(g, "cardshadow.png", ref cardShadowImageStream, ref cardShadowImage,
 				x0 - 3, y0 - 3, x0 + CARD_W + 3, y0 + CARD_H + 3);
 		}
 
 		public void DrawCardSelected(Graphics g, int x0, int y0)
 		{
-			this.drawIImage(g, "cardselected.png", ref csImageStream, ref csImage,
+			this.drawIImage(g, "cardselected.png", ref cardSelectedImageStream, ref cardSelectedImage,
 				x0 - 3, y0 - 3, x0 + CARD_W + 3, y0 + CARD_H + 3);
 		}
 
