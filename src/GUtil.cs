@@ -199,11 +199,8 @@ namespace PocketUno
             using (Stream resource = Assembly.GetExecutingAssembly().GetManifestResourceStream(
                 imagesPath + name))
                 resource.CopyTo(stream);
-            byte[] buff = stream.GetBuffer();
-            uint ll = (uint)stream.Length;
-            this.iFactory.CreateImageFromBuffer(buff, ll,
-                0,
-                out image);
+            this.iFactory.CreateImageFromBuffer(stream.GetBuffer(), (uint)stream.Length,
+                BufferDisposalFlag.None, out image);
         }
 
         public void DrawClosedCard(Graphics g, int x0, int y0)
@@ -261,11 +258,10 @@ namespace PocketUno
                 sx = x0 + (w - sumW) / 2;
                 dx = CARD_W + HUMAN_HAND_CARD_DX;
             }
-            int[] values = { sx, dx };
-            return values;
+            return new int[] { sx, dx };
         }
 
-		public void DrawHumanHand(Graphics g, PocketUno.Engine.Player p, int x0, int y0, int w, bool closed, bool markPlayable)
+		public void DrawHumanHand(Graphics g, Player p, int x0, int y0, int w, bool closed, bool markPlayable)
 		{
 			Card[] cards = p.Hand;
 			int selected = p.SelectedCard;
