@@ -570,8 +570,7 @@ namespace PocketUno.Engine {
 			switch (c.Value) {
 				case CardValue.DRAW_TWO:
 					if (!progressiveUnoInPlay) {
-						int pi = NextTurnPlayerIndex;
-						player = players[pi];
+						player = NextTurnPlayer;
 						AddToHand(player, 2 * c.Stacked);
 					}
 					break;
@@ -586,22 +585,18 @@ namespace PocketUno.Engine {
 						selectColor = turnPlayer.HandCount > 0 && turnPlayer.IsHuman;
 						selectColorSkip = true;
 						selectColorPlayer = turnPlayer;
-						int pi = NextTurnPlayerIndex;
-						player = players[pi];
+						player = NextTurnPlayer;
 						AddToHand(player, 4 * c.Stacked);
 					}
 					break;
 
-				case CardValue.SKIP: {
-						int pi = NextTurnPlayerIndex;
-						player = players[pi];
-						break;
-					}
+				case CardValue.SKIP:
+					player = NextTurnPlayer;
+					break;
 
 				case CardValue.REVERSE:
 					if (players.Length == 2) {
-						int pi = NextTurnPlayerIndex;
-						player = players[pi];
+						player = NextTurnPlayer;
 					}
 					Reverse();
 					break;
