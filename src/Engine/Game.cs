@@ -1,9 +1,7 @@
 using System;
 
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Threading;
-using System.Windows.Forms;
 using System.IO;
 
 namespace PocketUno.Engine {
@@ -104,7 +102,7 @@ namespace PocketUno.Engine {
 				return viewpointPlayerColor;
 			}
 			set {
-				if ((int) value < 0 || (int) value > 3)
+				if (value < PlayerColor.WHITE || value > PlayerColor.GREEN)
 					throw new IndexOutOfRangeException("Viepoint player: " + value);
 				viewpointPlayerColor = value;
 			}
@@ -693,7 +691,7 @@ namespace PocketUno.Engine {
 
 		public void TestMakeAllPlayersComputers() {
 			players = new Player[4];
-			for (int c = 0; c < 4; c++)
+			for (int c = 0; c < players.Length; c++)
 				players[c] = new Player((PlayerColor) c, Diffuculty.NORMAL, false);
 		}
 	}
