@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using PocketUno.Engine;
 using PocketLib2.Localization;
@@ -228,13 +227,13 @@ namespace PocketUno
                 Profile<Options>.SaveABeanToRegistry(saveOptionsKey, options);
         }
         //---------------------------------------------------------------------------
-        string getHumanPlayerName(string p)
+        string getHumanPlayerName(string text)
         {
             // Returns empty when the text equals the localized default, so the default is never
             // saved as a real name. The untouched default gives empty, and any other text is kept
             // as is.
-            if (!this.profile.Locale["PLAYER"].Equals(p))
-                return p;
+            if (!this.profile.Locale["PLAYER"].Equals(text))
+                return text;
             return "";
         }
         //---------------------------------------------------------------------------
@@ -275,7 +274,7 @@ namespace PocketUno
         {
             // Each colour swatch is swapped for a LabelEx with the same colour, position and size,
             // and empty text.
-            foreach (System.Windows.Forms.TextBox tb in tbs)
+            foreach (TextBox tb in tbs)
             {
                 this.Controls.Remove(tb);
                 PocketLib2.Forms.LabelEx label = new PocketLib2.Forms.LabelEx();
@@ -321,9 +320,9 @@ namespace PocketUno
             human.Name = this.profile.Locale["PLAYER"].Equals(tbHumanPlayer.Text) ? "" : tbHumanPlayer.Text;
             players.Add(human);
 
-            NewGameDlg.addPlayer(players, cbYellowPlayer, PlayerColor.YELLOW, this.profile.Locale);
-            NewGameDlg.addPlayer(players, cbOrangePlayer, PlayerColor.ORANGE, this.profile.Locale);
-            NewGameDlg.addPlayer(players, cbGreenPlayer, PlayerColor.GREEN, this.profile.Locale);
+            addPlayer(players, cbYellowPlayer, PlayerColor.YELLOW, this.profile.Locale);
+            addPlayer(players, cbOrangePlayer, PlayerColor.ORANGE, this.profile.Locale);
+            addPlayer(players, cbGreenPlayer, PlayerColor.GREEN, this.profile.Locale);
 
             GameOptions options = new GameOptions();
             options.MaxScore = (int)nudMaxScore.Value;
