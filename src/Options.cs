@@ -1,4 +1,3 @@
-using PocketLib2.Localization;
 using PocketLib2.User;
 
 namespace PocketUno {
